@@ -199,7 +199,7 @@ namespace Welsavio
                 this._pingSuccessfulHosts = options.PingSuccessfulHosts;
                 if (this._pingTimer != null)
                 {
-                    this._pingTimer.Interval = (double)this._pingInterval;
+                    this._pingTimer.Interval = this._pingInterval;
                 }
             }
         }
@@ -266,7 +266,7 @@ namespace Welsavio
         {
             int ping_count = 0;
 
-            _pingTimer.Interval = (double)_pingInterval;
+            _pingTimer.Interval = _pingInterval;
 
             List<int> RandomList = Enumerable.Range(0, this.hostListView.Items.Count).ToList<int>();
             ListViewItem lvi;
