@@ -268,9 +268,8 @@ namespace Welsavio
 
             _pingTimer.Interval = _pingInterval;
 
-            List<int> RandomList = Enumerable.Range(0, this.hostListView.Items.Count).ToList<int>();
             ListViewItem lvi;
-            foreach (int index in RandomList.OrderBy(a => Guid.NewGuid()))
+            foreach (int index in Enumerable.Range(0, this.hostListView.Items.Count).OrderBy(a => Guid.NewGuid()))
             {
                 lvi = GetListViewItemAtIndex(ref this.hostListView, index);
 
