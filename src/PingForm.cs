@@ -139,7 +139,7 @@ namespace Welsavio
             }
         }
 
-        // Set the tag of the speciifed listview item.
+        // Set the tag of the specified listview item.
         private void SetListViewItemTag(ref ListView lv, int index, object tag)
         {
             if (InvokeRequired)
@@ -291,7 +291,7 @@ namespace Welsavio
             Debug.WriteLine(string.Format("Sent = {0}", ping_count));
 
             // If we are ONLY pinging hosts that have failed and there are no ping requests required this cycle,
-            // the stop the process so that we don't ping for nothing.
+            // then stop the process so that we don't ping for nothing.
             if(!this._pingSuccessfulHosts && ping_count.Equals(0))
             {
                 // Use thread safe call to perform button click
